@@ -100,13 +100,13 @@ namespace ExcelSpace
             GC.Collect();
             GC.WaitForPendingFinalizers();
 
-            Marshal.ReleaseComObject(ws);
+            if (Marshal.IsComObject(ws)) Marshal.ReleaseComObject(ws);
 
             wb.Close();
-            Marshal.ReleaseComObject(wb);
+            if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
 
             excel.Quit();
-            Marshal.ReleaseComObject(excel);
+            if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
         }
     }
 }

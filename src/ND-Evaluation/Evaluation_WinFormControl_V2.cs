@@ -553,6 +553,7 @@ namespace VELLELIA
                     ToolStripStatusLabel_CmdStatus.ForeColor = Color.Red;
                     return false;
                 }
+                uFSSelindex = FSSelindex;
                 totalSamples = Convert.ToUInt32(sampleCount.Text);
                 ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Data OK";
                 ToolStripStatusLabel_CmdStatus.ForeColor = Color.Black;

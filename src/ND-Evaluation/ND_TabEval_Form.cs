@@ -120,7 +120,7 @@ namespace VELLELIA
             //
             // Load Product Definition Data from latest excel file
             //
-            var currdir = Directory.GetCurrentDirectory() + "\\";
+            var currdir = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar;
             const string pattern = @"_SYREVAN-0148C.ModelInf.R*.xlsx";
             string efilename;
             try
