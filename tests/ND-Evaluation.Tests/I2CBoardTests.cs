@@ -192,7 +192,7 @@ namespace ND_Evaluation.Tests
         {
             using (var h = new FormHarness("MCP2221_SENSOR", "ND005D", 6554, 6400))
             {
-                var form = StartAsync(h, "40");
+                var form = StartAsync(h, "80");
                 string[] on = null, off = null;
                 h.At(300, () => form.buttonDelta.PerformClick());
                 h.At(500, () =>
