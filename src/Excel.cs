@@ -75,6 +75,7 @@ namespace ExcelSpace
                 catch (Exception ex)
                 {
                     strout = ex.ToString();
+                    return(false);
                 }
                
             }

@@ -192,7 +192,12 @@ namespace VELLELIA
             startTime = DateTime.Now.ToOADate();
 
             // Start sampling loop
-            totalSamples = Convert.ToUInt32(sampleCount.Text);
+            if (!UInt32.TryParse(sampleCount.Text, out totalSamples))
+            {
+                ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Invalid number of samples";
+                ToolStripStatusLabel_CmdStatus.ForeColor = Color.Red;
+                goto ErrorClose;
+            }
             while (k_count < totalSamples)
             {
                 //Respond to user stop request
@@ -262,7 +267,7 @@ namespace VELLELIA
                 {
                     ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Data Acquisition Error during data read";
                     ToolStripStatusLabel_CmdStatus.ForeColor = Color.Red;
-                    break;
+                    goto CloseFile;
                 }
 
                 //Calculate Digital Output
@@ -310,8 +315,10 @@ namespace VELLELIA
                 ToolStripStatusLabel_CmdStatus.ForeColor = Color.ForestGreen;
             }
 
+            CloseFile:
             printFileFooter();
-            if (checkSaveFile.Checked) sw.Close();
+            if (checkSaveFile.Checked && sw != null) sw.Close();
+            sw = null;
 
             FinishAcq:
             //Acquisition complete - enable start button
@@ -331,7 +338,8 @@ namespace VELLELIA
             ErrorClose:
             //Close file if open
             printFileFooter();
-            if (checkSaveFile.Checked) sw.Close();
+            if (checkSaveFile.Checked && sw != null) sw.Close();
+            sw = null;
 
             //Acquisition complete - Re-enable options
             setFormFieldsforStopped();
@@ -367,7 +375,7 @@ namespace VELLELIA
             {
                 return 0;
             }
-            var fname = saveRootDIR.Text+saveFileName.Text+".csv";
+            var fname = Path.Combine(saveRootDIR.Text, saveFileName.Text+".csv");
             if (!Directory.Exists(saveRootDIR.Text))
             {
                 if (MessageBox.Show(@"Directory Does Not Exist. Create Directory?", DefaultCaption, MessageBoxButtons.YesNo) ==
@@ -448,7 +456,7 @@ namespace VELLELIA
 
         private void printFileFooter()
         {
-            if (checkSaveFile.Checked)
+            if (checkSaveFile.Checked && sw != null)
                 sw.WriteLine("\r\nEnd Time Stamp: " + DateTime.Now + "\r\n");
         }
 
@@ -554,7 +562,12 @@ namespace VELLELIA
                     return false;
                 }
                 uFSSelindex = FSSelindex;
-                totalSamples = Convert.ToUInt32(sampleCount.Text);
+                if (!UInt32.TryParse(sampleCount.Text, out totalSamples))
+                {
+                    ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Invalid number of samples";
+                    ToolStripStatusLabel_CmdStatus.ForeColor = Color.Red;
+                    return false;
+                }
                 ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Data OK";
                 ToolStripStatusLabel_CmdStatus.ForeColor = Color.Black;
                 return true;
@@ -613,7 +626,7 @@ namespace VELLELIA
             pOut_Pri.Text = dispOutValue.ToString(dispFormatPri[FSpartIndex[FSSelindex]]);
             if (Model != null)
             {
-                if (AllParts.Find(x => x.Contains(Model)) == Model)
+                if (AllParts.Contains(Model))
                     txtTemperature.Text = (fOutTemperature / 256.0).ToString("0.00");
                 else
                 {

@@ -472,7 +472,7 @@ namespace VELLELIA
                                 RxData[SerialStart + 3] * (ulong)Math.Pow(2, 24);
 
 
-                    if (AllParts.Find(x=>x.Contains(Model))==Model)
+                    if (AllParts.Contains(Model))
                     {
                         txtModel.Text = Model;
                         txtSoftNum.Text = softNum;

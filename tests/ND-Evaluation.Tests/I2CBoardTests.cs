@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using ClosedXML.Excel;
 using Xunit;
 
 namespace ND_Evaluation.Tests
@@ -27,10 +28,17 @@ namespace ND_Evaluation.Tests
         {
             using (var h = new FormHarness("MCP2221_SENSOR", "ND015A", 0, 6400))
             {
+                // A model listed first whose name holds the sensor's
+                using (var book = new XLWorkbook(FormHarness.Workbook))
+                {
+                    book.Worksheet(1).Cell(2, 1).Value = "ND015AX";
+                    book.Save();
+                }
                 var form = h.Start();
                 Assert.Equal("Interface Status: I2C CONNECTED", form.ToolStripStatusLabel_AppStatus.Text);
                 Assert.True(h.Until(() => form.lblModelSelect.Text == "Model Detected", 1000));
                 Assert.Equal("ND015A", form.txtModel.Text);
+                Assert.Equal("0.00", form.txtTemperature.Text);
                 Assert.Equal("1A2B3C4D", form.txtSerNum.Text);
                 Assert.Equal("4A0101", form.txtSoftNum.Text);
                 Assert.Equal("ND015A", form.comboModelSelect.SelectedItem);
@@ -119,6 +127,14 @@ namespace ND_Evaluation.Tests
                 var values = lines.SkipWhile(l => l != "inH2O").Skip(1).TakeWhile(l => l != "").Select(double.Parse).ToList();
                 Assert.Equal(3, values.Count);
                 Assert.All(values, v => Assert.Contains(Math.Round(v, 4), new[] { 1.2501, -0.6250 }));
+
+                // The board fails to configure before a new trace file is opened
+                File.Delete(h.SensorFile);
+                form.saveFileName.Text = "unplugged";
+                form.buttonStartSample.PerformClick();
+                Assert.Equal("Acquisition Status: TxFerData error configuring interface", form.ToolStripStatusLabel_CmdStatus.Text);
+                Assert.False(File.Exists(Path.Combine(h.Folder, "unplugged.csv")));
+                Assert.True(h.Until(() => form.ToolStripStatusLabel_AppStatus.Text == "Interface Status: NOT CONNECTED"));
             }
         }
 

@@ -85,6 +85,7 @@ namespace ND_Evaluation.Tests
                     Assert.Equal("", excel.ReadCell(2, 0));
                     Assert.True(excel.Readrow(2, 4, ref row));
                     Assert.Equal("ND005D,0.9,True,,", row);
+                    Assert.False(excel.Readrow(0, 2, ref row));
 
                     excel.WriteToCell(2, 0, "ND015A");
                     excel.SaveAs(saved);
