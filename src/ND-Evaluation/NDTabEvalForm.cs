@@ -77,7 +77,7 @@ namespace VELLELIA
         public const string strRngHdr = "strRng";
         public const string mFSrngHdr = "LPrng";
         public const string NumFSIndiciesHdr = "NumFSindicies";
-        public const string FindexOffsetHdr = "FSindexOffset";
+        public const string FSindexOffsetHdr = "FSindexOffset";
         public const string BaseDivisorHdr = "Divisor";
         public const string FSrngHdr = "HPrng";
         public const string BWHdr = "BW";
@@ -93,14 +93,14 @@ namespace VELLELIA
         public const string DefFileSaveHdr = "DefFileSave";
         public const string DefBasicDataHdr = "DefBasicData";
         public const string DefFileDelimHdr = "DefFileDelim";
-        public const string DefFileName = "DefFileName";
-        public const string DefRootDir = "DefRootDir";
+        public const string DefFileNameHdr = "DefFileName";
+        public const string DefRootDirHdr = "DefRootDir";
         public const string DefUserHdr = "DefUserFld";
         public const string PriUnitsHdr = "PriUnits";
         public const string SecUnitsHdr = "SecUnits";
         public const string ConvPriToSecHdr = "ConvPriToSec";
         public const string DispFormPriHdr = "DispFormPri";
-        public const string DispformsecHdr = "DispFormSec";
+        public const string DispFormSecHdr = "DispFormSec";
         public const string CommentHdr = "Comment";
         public const string RowRevHdr = "RowRev";
         public const string RowDateHdr = "Date";
@@ -234,7 +234,7 @@ namespace VELLELIA
                         partDef.PctHi = GetTableDouble(excel, row, PctHiHdr);
                         partDef.PctLo = GetTableDouble(excel, row, PctLoHdr);
                         partDef.NumFSIndicies = GetTableInt(excel, row, NumFSIndiciesHdr, 0, 8);
-                        partDef.FSindexOffset = GetTableInt(excel, row, FindexOffsetHdr);
+                        partDef.FSindexOffset = GetTableInt(excel, row, FSindexOffsetHdr);
                         partDef.BaseDivisor = GetTableDouble(excel, row, BaseDivisorHdr);
                         partDef.DefFSDex = GetTableInt(excel, row, DefFSDexHdr, partDef.FSindexOffset, 7);
                         partDef.DefBWdex = GetTableInt(excel, row, DefBWdexHdr);
@@ -249,8 +249,8 @@ namespace VELLELIA
                         partDef.DefBasicData = GetTableBool(excel, row, DefBasicDataHdr, "Y", "N");
                         partDef.DefFileDelim = GetTableString(excel, row, DefFileDelimHdr);
                         Utils.EitherOr(partDef.DefFileDelim, "Comma", "Semicolon");
-                        partDef.DefFileName = GetTableString(excel, row, DefFileName);
-                        partDef.DefRootDir = GetTableString(excel, row, DefRootDir);
+                        partDef.DefFileName = GetTableString(excel, row, DefFileNameHdr);
+                        partDef.DefRootDir = GetTableString(excel, row, DefRootDirHdr);
 
                         for (var i = 0; i < 3; i++)
                             partDef.DefUser[i] = GetTableString(excel, row, DefUserHdr + (i + 1));
@@ -262,7 +262,7 @@ namespace VELLELIA
                             partDef.BW[i] = GetTableDouble(excel, row, BWHdr + i);
                             partDef.AutoDAVValues[i] = GetTableInt(excel, row, AutoDAVHdr + i);
                             partDef.DispFormPri[i] = GetTableString(excel, row, DispFormPriHdr + i);
-                            partDef.DispFormSec[i] = GetTableString(excel, row, DispformsecHdr + i);
+                            partDef.DispFormSec[i] = GetTableString(excel, row, DispFormSecHdr + i);
                             partDef.strRng[i] = GetTableString(excel, row, strRngHdr + i);
                             partDef.mFSrng[i] = GetTableDouble(excel, row, mFSrngHdr + i);
                         }
