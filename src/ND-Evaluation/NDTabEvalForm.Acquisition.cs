@@ -606,7 +606,7 @@ namespace VELLELIA
             }
         }
 
-        private void FrmAllModEval_FormClosing(object sender, FormClosingEventArgs e)
+        private void NDTabEvalForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             ReqStop = true;
             ReqPause = false;

@@ -972,7 +972,7 @@ namespace VELLELIA
             this.Controls.Add(this.StatusStrip1);
             this.Name = "NDTabEvalForm";
             this.Text = "ND Series Evaluation";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAllModEval_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NDTabEvalForm_FormClosing);
             this.Load += new System.EventHandler(this.NDTabEvalForm_Load);
             this.boxUserFields.ResumeLayout(false);
             this.boxUserFields.PerformLayout();
