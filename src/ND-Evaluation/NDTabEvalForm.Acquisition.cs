@@ -513,8 +513,7 @@ namespace VELLELIA
             comboBWselect.Items.Clear();
             foreach (var bw in currentPartProc.BW)
             {
-                string t1 = (bw >= 10) ? "00.0" : "0.00";
-                comboBWselect.Items.Add(bw.ToString(t1));
+                comboBWselect.Items.Add(bw.ToString((bw >= 10) ? "00.0" : "0.00"));
             }
         }
 
@@ -647,7 +646,7 @@ namespace VELLELIA
             TxData[0] = 0;
             if (checkNotchEnable.Checked)
                 TxData[0] = 0x80;
-            TxData[0] |= (byte)(uint)(FSpartIndex[FSSelindex] | (BandIndex * 16));
+            TxData[0] |= (byte)(FSpartIndex[FSSelindex] | (BandIndex * 16));
 
             if (checkAutoDAV.Checked)
                 TxData[1] = 0;
@@ -783,11 +782,8 @@ namespace VELLELIA
         {
             if (!checkAutoDAV.Checked) return;
 
-            {
-                var value = currentPartProc.AutoDAVValues[comboBWselect.SelectedIndex];
-                DAVcounter.Value = value;
-                CalculateSampleFromDAV();
-            }
+            DAVcounter.Value = currentPartProc.AutoDAVValues[comboBWselect.SelectedIndex];
+            CalculateSampleFromDAV();
         }
         private void CalculateSampleFromDAV()
         {

@@ -322,15 +322,13 @@ namespace VELLELIA
         private string GetTableString(ExcelSpace.Excel efile, int rowdex, string Hdr)
         {
             CurHdr = Hdr;
-            var value = efile.ReadCell(rowdex, ProcVarDict[CurHdr]);
-            return value;
+            return efile.ReadCell(rowdex, ProcVarDict[CurHdr]);
         }
 
         private int GetTableInt(ExcelSpace.Excel efile, int rowdex, string Hdr)
         {
             CurHdr = Hdr;
-            var value = int.Parse(efile.ReadCell(rowdex, ProcVarDict[CurHdr]));
-            return value;
+            return int.Parse(efile.ReadCell(rowdex, ProcVarDict[CurHdr]));
         }
 
         private int GetTableInt(ExcelSpace.Excel efile, int rowdex, string Hdr, int lowval, int highval)
@@ -352,8 +350,7 @@ namespace VELLELIA
         private double GetTableDouble(ExcelSpace.Excel efile, int rowdex, string Hdr)
         {
             CurHdr = Hdr;
-            var value = double.Parse(efile.ReadCell(rowdex, ProcVarDict[CurHdr]));
-            return value;
+            return double.Parse(efile.ReadCell(rowdex, ProcVarDict[CurHdr]));
         }
 
         private double GetTableDouble(ExcelSpace.Excel efile, int rowdex, string Hdr, double lowval, double highval)
@@ -367,8 +364,7 @@ namespace VELLELIA
         private float GetTableFloat(ExcelSpace.Excel efile, int rowdex, string Hdr)
         {
             CurHdr = Hdr;
-            var value = float.Parse(efile.ReadCell(rowdex, ProcVarDict[CurHdr]));
-            return value;
+            return float.Parse(efile.ReadCell(rowdex, ProcVarDict[CurHdr]));
         }
 
         private float GetTableFloat(ExcelSpace.Excel efile, int rowdex, string Hdr, float lowval, float highval)
