@@ -271,11 +271,11 @@ namespace VELLELIA
                 }
 
                 //Calculate Digital Output
-                int e = uFSSelindex+currentPartProc.FSindexOffset;
+                int rangeIndex = uFSSelindex+currentPartProc.FSindexOffset;
 
-                abVal[3] = currentPartProc.FSV[e]- currentPartProc.mFSrng[e];
+                abVal[3] = currentPartProc.FSV[rangeIndex]- currentPartProc.mFSrng[rangeIndex];
                 abVal[1] = currentPartProc.PctHi-currentPartProc.PctLo;
-                abVal[0] = currentPartProc.mFSrng[e];
+                abVal[0] = currentPartProc.mFSrng[rangeIndex];
 
                 Int64 adAdjVal = 0;
                 switch (currentPartProc.AcqModel)

@@ -143,9 +143,9 @@ namespace VELLELIA
                 return;
             }
 
-            var FSSelectable = PDefList.Select(x => x.Model).Distinct();
+            var partModels = PDefList.Select(x => x.Model).Distinct();
             comboModelSelect.Items.Clear();
-            foreach (var partmodel in FSSelectable)
+            foreach (var partmodel in partModels)
             {
                 comboModelSelect.Items.Add(partmodel);
                 AllParts.Add(partmodel);
