@@ -192,12 +192,8 @@ namespace VELLELIA
             startTime = DateTime.Now.ToOADate();
 
             // Start sampling loop
-            if (!UInt32.TryParse(sampleCount.Text, out totalSamples))
-            {
-                ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Invalid number of samples";
-                ToolStripStatusLabel_CmdStatus.ForeColor = Color.Red;
+            if (!readTotalSamples())
                 goto ErrorClose;
-            }
             while (k_count < totalSamples)
             {
                 //Respond to user stop request
@@ -561,17 +557,25 @@ namespace VELLELIA
                     return false;
                 }
                 uFSSelindex = FSSelindex;
-                if (!UInt32.TryParse(sampleCount.Text, out totalSamples))
-                {
-                    ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Invalid number of samples";
-                    ToolStripStatusLabel_CmdStatus.ForeColor = Color.Red;
+                if (!readTotalSamples())
                     return false;
-                }
                 ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Data OK";
                 ToolStripStatusLabel_CmdStatus.ForeColor = Color.Black;
                 return true;
             }
             return true;
+        }
+
+        //
+        // Number of samples to acquire, from the form
+        //
+        private bool readTotalSamples()
+        {
+            if (UInt32.TryParse(sampleCount.Text, out totalSamples))
+                return true;
+            ToolStripStatusLabel_CmdStatus.Text = @"Acquisition Status: Invalid number of samples";
+            ToolStripStatusLabel_CmdStatus.ForeColor = Color.Red;
+            return false;
         }
 
         //
